@@ -13,7 +13,7 @@ public class cursor : MonoBehaviour {
 	private bool GameStartTime = true;
 	public 	 int StartTime;      	    					// ゲーム開始時間
 	
-	private int ContorType   = 0;   					// 操作方法選択
+	private int ControlType  = 0;   					// 操作方法選択
 	private int SceneNum     = 1;   					// 画面イメージ選択
 	private GUIText mText;                        // ポインタカーソルを当てた時の時間テキスト表示先
 	
@@ -84,7 +84,7 @@ public class cursor : MonoBehaviour {
 			if ( GameStartTime ) {
 				GameStartTime = false;
 				StartTime = (int)Time.time;   // ゲーム開始時間
-				ContorType = 0;               // 操作方法
+				ControlType = 0;              // 操作方法
 				SceneNum   = 1;
 				SetTime(TotalTime, SceneNum); // ゲーム開始時間設定
 			}
