@@ -17,12 +17,12 @@ public class cursor : MonoBehaviour {
 	private int SceneNum     = 1;   					// 画面イメージ選択
 	private GUIText mText;                        // ポインタカーソルを当てた時の時間テキスト表示先
 	
-	private int SceneNum2;
+	private int SavedSceneNum;
 	
 	
 	void Start () {
 		
-		SceneNum2 = PlayerPrefs.GetInt("Scene",0);
+		SavedSceneNum = PlayerPrefs.GetInt("Scene",0);
 		
 		// スリープ無し
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
