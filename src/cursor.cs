@@ -93,7 +93,7 @@ public class cursor : MonoBehaviour {
 			GameStart = false;
 			GameStartTime = true;
 			TotalTime = 5;
-			mText.text = string.Empty;;
+			mText.text = string.Empty;
 		}
 		
 		
