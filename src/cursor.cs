@@ -115,12 +115,10 @@ public class cursor : MonoBehaviour {
 	/// <param name="t">T.</param>
 	private void SetTime( int t, int iScene ) {
 		
-		int t2 = t % 60;
-		
 		if (t == 5) {
 			mText.text = "Ready";
 		} else {
-			mText.text = t2 + string.Empty;
+			mText.text = t % 60 + string.Empty;
 		}
 		
 		if (t == 0) {
